@@ -139,10 +139,9 @@ namespace ModbusTest
                 int length = 0;
                 for (k = 0; k < lines.Length - 1; k++)
                 {
-                    // This counting loop always tests lines[i] while i stays at zero, so every
-                    // line is sized by the first one. The last split piece is left out of the
+                    // The last split piece is left out of the
                     // count, because text ending in a return leaves an empty piece after it.
-                    if (isNumeric(lines[i], NumberStyles.Float))
+                    if (isNumeric(lines[k], NumberStyles.Float))
                     {
                         length = length + 2;
                     }
@@ -334,7 +333,6 @@ namespace ModbusTest
         }
         /// <summary>
         /// The flag picks the color: true marks an over-watchdog delay, false a real timeout.
-        /// Offset 1 marks the watchdog in a different color from offsets 2 to 4.
         /// </summary>
         void logTimeout(bool watchDog)
         {
@@ -352,7 +350,7 @@ namespace ModbusTest
                     tempval = Int32.Parse(Timeout2.Text) + 1;
                     Timeout2.Text = tempval.ToString();
                     if (watchDog)
-                        Timeout2.BackColor = System.Drawing.Color.Firebrick;
+                        Timeout2.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout2.BackColor = System.Drawing.Color.Red;
                     break;
@@ -360,7 +358,7 @@ namespace ModbusTest
                     tempval = Int32.Parse(Timeout3.Text) + 1;
                     Timeout3.Text = tempval.ToString();
                     if (watchDog)
-                        Timeout3.BackColor = System.Drawing.Color.Firebrick;
+                        Timeout3.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout3.BackColor = System.Drawing.Color.Red;
                     break;
@@ -368,7 +366,7 @@ namespace ModbusTest
                     tempval = Int32.Parse(Timeout4.Text) + 1;
                     Timeout4.Text = tempval.ToString();
                     if (watchDog)
-                        Timeout4.BackColor = System.Drawing.Color.Firebrick;
+                        Timeout4.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout4.BackColor = System.Drawing.Color.Red;
                     break;
@@ -577,10 +575,9 @@ namespace ModbusTest
                 if (RandomLengths.Checked)
                 {
                     numRegisters = UInt16.Parse(WordCount.Text);
-                    // Random.Next(1, n) returns 1 to n-1, so the count runs from 1 to n-1, and the
-                    // fallback to 1 covers n of 1. For example a word count of 5 gives 1 to 4.
-                    // With a count of 0, Next(1,0) throws.
-                    numRegisters = (UInt16)(numRegisters - myRandom.Next(1, numRegisters));
+                    // Random.Next(0, n) returns 0 to n-1, so the count runs from 1 to the word
+                    // count, and the fallback to 1 covers a count of 0.
+                    numRegisters = (UInt16)(numRegisters - myRandom.Next(0, numRegisters));
                     if (numRegisters == 0)
                         numRegisters = 1;
                 }
@@ -597,8 +594,7 @@ namespace ModbusTest
                     {
                         line = AddressReader.ReadLine();
                         // Lines with these tags are tab-separated, with the address in the second
-                        // field. Any other line is skipped and the line after it is parsed as the
-                        // address, so plain files give one address for every two lines.
+                        // field. Any other line holds the address alone.
                         if (line.Contains("Word") || line.Contains("WORD") || line.Contains("COMPLETE") || line.Contains("NOT_USED"))
                         {
                             string[] firstline = line.Split('\t');
@@ -606,7 +602,7 @@ namespace ModbusTest
                         }
                         else
                         {
-                            startAddress = UInt16.Parse(AddressReader.ReadLine());
+                            startAddress = UInt16.Parse(line);
                         }
                     }
                     catch
@@ -770,13 +766,6 @@ namespace ModbusTest
                             logTimeout(false);
                             if (LogErrors.Checked)
                                 ErrorLog.Text = ErrorLog.Text + except.ToString();
-                        }
-                        // With Log checked, this block runs as well as the one above, so each
-                        // failure adds its exception text twice and one more error count.
-                        if (LogErrors.Checked)
-                        {
-                            ErrorLog.Text = ErrorLog.Text + except.ToString();
-                            logError();
                         }
                     }
                     else
