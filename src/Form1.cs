@@ -129,7 +129,8 @@ namespace ModbusTest
                 UInt16 dump1 = new UInt16();
                 UInt16[] WriteArray = new UInt16[200];
                 string input1 = ModbusWriteData.Text;
-                input1 = input1.Replace("\n", "");
+                // A typed return gives "\r\n" on Windows and "\n" alone under Mono: both end a line.
+                input1 = input1.Replace("\r\n", "\r").Replace("\n", "\r");
                 // parse the data in the data window
                 string[] lines = input1.Split('\r');
                 int j = 0;
