@@ -109,11 +109,11 @@ namespace ModbusTest.Tests
             return messages;
         }
         /// <summary>
-        /// Keeps the window's messages moving until the condition holds or five seconds pass
+        /// Keeps the window's messages moving until the condition holds or the time is up
         /// </summary>
-        public static bool WaitFor(Func<bool> condition)
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition() && DateTime.Now < end)
             {
                 System.Windows.Forms.Application.DoEvents();
