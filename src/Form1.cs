@@ -140,8 +140,8 @@ namespace ModbusTest
                 int length = 0;
                 for (k = 0; k < lines.Length - 1; k++)
                 {
-                    // The last split piece is left out of the
-                    // count, because text ending in a return leaves an empty piece after it.
+                    // The last split piece is left out of the count, because text ending in a
+                    // return leaves an empty piece after it.
                     if (isNumeric(lines[k], NumberStyles.Float))
                     {
                         length = length + 2;

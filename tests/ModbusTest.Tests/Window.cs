@@ -71,14 +71,23 @@ namespace ModbusTest.Tests
         {
             return (T)form.Controls.Find(name, true)[0];
         }
+        /// <summary>
+        /// The text the control shows
+        /// </summary>
         public static string Text(this Form1 form, string name)
         {
             return form.Get<System.Windows.Forms.Control>(name).Text;
         }
+        /// <summary>
+        /// Puts text into the control, as typing does
+        /// </summary>
         public static void Type(this Form1 form, string name, string text)
         {
             form.Get<System.Windows.Forms.Control>(name).Text = text;
         }
+        /// <summary>
+        /// Ticks or unticks the check box
+        /// </summary>
         public static void Tick(this Form1 form, string name, bool value)
         {
             form.Get<System.Windows.Forms.CheckBox>(name).Checked = value;
