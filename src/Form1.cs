@@ -68,13 +68,12 @@ namespace ModbusTest
                 //create the master and take the base address from the first offset box
                 try
                 {
+                    // Each open makes a new timer2 and attaches the handler to it again, before the
+                    // master, so a failed open still leaves a timer. ReadModbus_Click sets its Interval.
+                    timer2 = new System.Timers.Timer();
+                    timer2.Elapsed += new System.Timers.ElapsedEventHandler(timer2_Elapsed);      
                     master = ModbusIpMaster.CreateIp(tcpClient);
                     slaveOffset = Int32.Parse(Offset1.Text);
-
-
-                    // Each open makes a new timer2 and attaches the handler to it again.
-                    timer2 = new System.Timers.Timer(Int32.Parse(ReadInterval.Text));
-                    timer2.Elapsed += new System.Timers.ElapsedEventHandler(timer2_Elapsed);      
                 }
                 catch
                 {

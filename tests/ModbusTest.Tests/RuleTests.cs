@@ -94,6 +94,40 @@ namespace ModbusTest.Tests
         }
 
         [Fact]
+        public void AConstantRunAfterAFailedFirstOpenKeepsTheWindowUntilStop()
+        {
+            Window.Run(form =>
+            {
+                form.Tick("ConstantReads", true);
+                form.Type("ReadInterval", "x");
+                Assert.Empty(form.Press("ReadModbus"));
+                // A 1 ms run redraws the window from the timer's thread, so it is stopped at once.
+                Assert.Equal("Stop", form.Text("ReadModbus"));
+                form.Press("ReadModbus");
+                Assert.Equal("Read", form.Text("ReadModbus"));
+                Assert.Equal("1", form.Text("ReadInterval"));
+            });
+            Window.Run(form =>
+            {
+                form.Type("IPAddressBox4", "2");
+                form.Tick("ConstantReads", true);
+                form.Type("ReadInterval", "1000");
+                Assert.Equal(new[] { "The address is not available.  Please double-check IP address.", "Unable to do transfer.  Check port." }, form.Press("ReadModbus"));
+                Assert.Equal("Stop", form.Text("ReadModbus"));
+                Assert.Equal("Port Closed", form.Text("Status"));
+                // Each pass of the run shows its box from the timer's thread and holds the window
+                // until it is closed; Stop is pressed between two passes.
+                string text = null;
+                Assert.True(Window.WaitFor(() => (text = Window.CloseBox()) != null));
+                Assert.Equal("Unable to do Modbus Read.  Please check port settings.", text);
+                Window.WaitFor(() => false, 200);
+                form.Press("ReadModbus");
+                Assert.Equal("Read", form.Text("ReadModbus"));
+                Assert.False(Window.WaitFor(() => Window.CloseBox() != null, 2000));
+            });
+        }
+
+        [Fact]
         public void AFailureNoFasterThanTimeoutCountsATimeoutInRed()
         {
             Window.Run(form =>

@@ -101,16 +101,9 @@ namespace ModbusTest.Tests
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
             closer.Tick += (sender, e) =>
             {
-                foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
-                {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        // Mono's message box keeps its text in this field.
-                        messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
-                        open.Close();
-                        break;
-                    }
-                }
+                string text = CloseBox();
+                if (text != null)
+                    messages.Add(text);
             };
             closer.Start();
             form.Get<System.Windows.Forms.Button>(name).PerformClick();
@@ -118,17 +111,36 @@ namespace ModbusTest.Tests
             return messages;
         }
         /// <summary>
+        /// Closes the open message box, whichever thread shows it, and returns its text, or null
+        /// </summary>
+        public static string CloseBox()
+        {
+            foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+            {
+                if (open.GetType().Name == "MessageBoxForm")
+                {
+                    // Mono's message box keeps its text in this field.
+                    string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                    // A box shown from the run's timer thread is closed on that thread.
+                    open.Invoke(new Action(open.Close));
+                    return text;
+                }
+            }
+            return null;
+        }
+        /// <summary>
         /// Keeps the window's messages moving until the condition holds or the time is up
         /// </summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition() && DateTime.Now < end)
+            bool held;
+            while (!(held = condition()) && DateTime.Now < end)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
             }
-            return condition();
+            return held;
         }
         /// <summary>
         /// The lines of a multiline box
