@@ -696,7 +696,7 @@ namespace ModbusTest
                                     // only when the low-word line comes just before the high-word
                                     // line.
                                     if(data[0] == 65535 )
-                                        ModbusData = ModbusData + (startAddress + i).ToString() + " = ------";
+                                        ModbusData = ModbusData + (startAddress + i).ToString() + " = ------\r\n";
                                     else if (line.Contains("High") || line.Contains("HIGH"))
                                         ModbusData = ModbusData + (startAddress + i).ToString() + " = " + (data[i]).ToString().PadLeft(5, '0') + "  0x" + data[i].ToString("X").PadLeft(4, '0') + "  " + CalcFloat(data[i].ToString("X").PadLeft(4, '0') + lastregister.ToString("X").PadLeft(4, '0')) + "\r\n";
                                     else

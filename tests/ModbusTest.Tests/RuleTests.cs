@@ -60,12 +60,12 @@ namespace ModbusTest.Tests
         }
 
         [Fact]
-        public void AddressFileReadsTaggedLinesJoinsHighWithLowAndNeedsTheFile()
+        public void AddressFileReadsTaggedLinesJoinsHighWithLowShows65535AsDashesAndNeedsTheFile()
         {
-            Window.DeviceWrite(70, 0x0000, 0x3FC0);
+            Window.DeviceWrite(70, 0x0000, 0x3FC0, 65535, 12);
             string addresses = Path.GetTempFileName();
             string log = Path.GetTempFileName();
-            File.WriteAllText(addresses, "Low Word\t70\nHigh Word\t71\n");
+            File.WriteAllText(addresses, "Low Word\t70\nHigh Word\t71\n72\n73\n");
             Window.Run(form =>
             {
                 form.Type("AddFilePath", addresses);
@@ -73,11 +73,11 @@ namespace ModbusTest.Tests
                 form.Type("ReadInterval", "1");
                 form.Tick("ReadAddressFile", true);
                 form.Press("ReadModbus");
-                Assert.Equal(new[] { "70 = 00000  0x0000", "71 = 16320  0x3FC0  1.5" }, File.ReadAllLines(log));
+                Assert.Equal(new[] { "70 = 00000  0x0000", "71 = 16320  0x3FC0  1.5", "72 = ------", "73 = 00012  0x000C" }, File.ReadAllLines(log));
                 form.Type("AddFilePath", addresses + ".missing");
                 form.Tick("ReadAddressFile", true);
                 Assert.Equal(new[] { "Unable to find address file, or unable to open output file.  Please verify address file exists, and output file is writable." }, form.Press("ReadModbus"));
-                Assert.Equal("2", form.Text("ReadCounter"));
+                Assert.Equal("4", form.Text("ReadCounter"));
             });
         }
 
