@@ -91,15 +91,16 @@ namespace ModbusTest.Tests
             Window.Run(form =>
             {
                 form.Tick("ConstantReads", true);
-                form.Type("ReadInterval", "10");
+                form.Type("ReadInterval", "500");
                 form.Press("ReadModbus");
                 Assert.Equal("Stop", form.Text("ReadModbus"));
                 Assert.True(Window.WaitFor(() => int.Parse(form.Text("ReadCounter")) >= 3));
+                Window.WaitFor(() => false, 100);
                 form.Press("ReadModbus");
                 Assert.Equal("Read", form.Text("ReadModbus"));
                 Window.WaitFor(() => false, 200);
                 string count = form.Text("ReadCounter");
-                Thread.Sleep(200);
+                Window.WaitFor(() => false, 1000);
                 Assert.Equal(count, form.Text("ReadCounter"));
             });
         }

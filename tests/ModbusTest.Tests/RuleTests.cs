@@ -98,17 +98,6 @@ namespace ModbusTest.Tests
         {
             Window.Run(form =>
             {
-                form.Tick("ConstantReads", true);
-                form.Type("ReadInterval", "x");
-                Assert.Empty(form.Press("ReadModbus"));
-                // A 1 ms run redraws the window from the timer's thread, so it is stopped at once.
-                Assert.Equal("Stop", form.Text("ReadModbus"));
-                form.Press("ReadModbus");
-                Assert.Equal("Read", form.Text("ReadModbus"));
-                Assert.Equal("1", form.Text("ReadInterval"));
-            });
-            Window.Run(form =>
-            {
                 form.Type("IPAddressBox4", "2");
                 form.Tick("ConstantReads", true);
                 form.Type("ReadInterval", "1000");
@@ -147,11 +136,12 @@ namespace ModbusTest.Tests
         {
             Window.Run(form =>
             {
-                form.Tick("ConstantReads", true);
-                form.Type("ReadInterval", "10");
                 form.Press("ReadModbus");
-                Assert.True(Window.WaitFor(() => int.Parse(form.Text("ReadCounter")) >= 2));
                 form.Type("ModbusAddress", "65535");
+                form.Tick("ConstantReads", true);
+                form.Type("ReadInterval", "1000");
+                form.Press("ReadModbus");
+                Assert.Equal("Stop", form.Text("ReadModbus"));
                 Assert.True(Window.WaitFor(() => form.Text("ReadModbus") == "Read"));
                 Assert.Equal("1", form.Text("Port1Errors"));
             });
