@@ -70,7 +70,9 @@ namespace ModbusTest
                 {
                     // Each open makes a new timer2 and attaches the handler to it again, before the
                     // master, so a failed open still leaves a timer. ReadModbus_Click sets its Interval.
+                    // Its passes run on the window's thread, between the user's clicks and typing.
                     timer2 = new System.Timers.Timer();
+                    timer2.SynchronizingObject = this;
                     timer2.Elapsed += new System.Timers.ElapsedEventHandler(timer2_Elapsed);      
                     master = ModbusIpMaster.CreateIp(tcpClient);
                     slaveOffset = Int32.Parse(Offset1.Text);
@@ -1018,9 +1020,9 @@ namespace ModbusTest
         /// </summary>
         private void Form1_Load(object sender, System.EventArgs e)
         {
-            // timer2 is a System.Timers.Timer, which fires on a thread-pool thread and updates
-            // controls directly. This line turns off the WinForms check that would throw on those
-            // calls.
+            // timer2 is a System.Timers.Timer; its SynchronizingObject brings its passes to the
+            // window's thread. This line turns off the WinForms check that would throw on calls
+            // to controls from any other thread.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
         }
         /// <summary>

@@ -92,9 +92,13 @@ namespace ModbusTest.Tests
             {
                 form.Tick("ConstantReads", true);
                 form.Type("ReadInterval", "500");
+                int passThread = 0;
+                form.Get<System.Windows.Forms.Control>("ReadCounter").TextChanged += (sender, e) => passThread = Thread.CurrentThread.ManagedThreadId;
                 form.Press("ReadModbus");
                 Assert.Equal("Stop", form.Text("ReadModbus"));
                 Assert.True(Window.WaitFor(() => int.Parse(form.Text("ReadCounter")) >= 3));
+                // The passes touch the controls on the window's own thread.
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, passThread);
                 Window.WaitFor(() => false, 100);
                 form.Press("ReadModbus");
                 Assert.Equal("Read", form.Text("ReadModbus"));

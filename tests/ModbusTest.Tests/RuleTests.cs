@@ -104,15 +104,16 @@ namespace ModbusTest.Tests
                 Assert.Equal(new[] { "The address is not available.  Please double-check IP address.", "Unable to do transfer.  Check port." }, form.Press("ReadModbus"));
                 Assert.Equal("Stop", form.Text("ReadModbus"));
                 Assert.Equal("Port Closed", form.Text("Status"));
-                // Each pass of the run shows its box from the timer's thread and holds the window
-                // until it is closed; Stop is pressed between two passes.
-                string text = null;
-                Assert.True(Window.WaitFor(() => (text = Window.CloseBox()) != null));
-                Assert.Equal("Unable to do Modbus Read.  Please check port settings.", text);
-                Window.WaitFor(() => false, 200);
+                // Each pass of the run shows its box and holds the window until it is closed; Stop
+                // is pressed between two passes.
+                Assert.Equal(new[] { "Unable to do Modbus Read.  Please check port settings." }, Window.Closing(shown =>
+                {
+                    Window.WaitFor(() => shown.Count > 0);
+                    Window.WaitFor(() => false, 200);
+                }));
                 form.Press("ReadModbus");
                 Assert.Equal("Read", form.Text("ReadModbus"));
-                Assert.False(Window.WaitFor(() => Window.CloseBox() != null, 2000));
+                Assert.Empty(Window.Closing(shown => Window.WaitFor(() => false, 2000)));
             });
         }
 

@@ -97,6 +97,14 @@ namespace ModbusTest.Tests
         /// </summary>
         public static List<string> Press(this Form1 form, string name)
         {
+            return Closing(shown => form.Get<System.Windows.Forms.Button>(name).PerformClick());
+        }
+        /// <summary>
+        /// Runs the action, which sees the texts so far, closes each message box shown meanwhile
+        /// and returns their texts
+        /// </summary>
+        public static List<string> Closing(Action<List<string>> action)
+        {
             List<string> messages = new List<string>();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
             closer.Tick += (sender, e) =>
@@ -106,7 +114,7 @@ namespace ModbusTest.Tests
                     messages.Add(text);
             };
             closer.Start();
-            form.Get<System.Windows.Forms.Button>(name).PerformClick();
+            action(messages);
             closer.Dispose();
             return messages;
         }
@@ -121,7 +129,7 @@ namespace ModbusTest.Tests
                 {
                     // Mono's message box keeps its text in this field.
                     string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
-                    // A box shown from the run's timer thread is closed on that thread.
+                    // A box is closed on the thread that shows it.
                     open.Invoke(new Action(open.Close));
                     return text;
                 }
