@@ -91,14 +91,16 @@ namespace ModbusTest
         {
             DateTime start = System.DateTime.Now;
             DateTime stop = new DateTime();
-            // validate the write address
-            if (!IsNumber(ModbusWriteAddress.Text))
+            // validate the write address; a decimal or a lone minus sign passes IsNumber but is
+            // no whole number, so it is refused the same way
+            int input;
+            if (!IsNumber(ModbusWriteAddress.Text) || !int.TryParse(ModbusWriteAddress.Text, out input))
             {
                 System.Windows.Forms.MessageBox.Show("Starting write address must be a number.  Setting value to zero.");
                 ModbusWriteAddress.Text = "0";
             }
 
-            int input = int.Parse(ModbusWriteAddress.Text);
+            input = int.Parse(ModbusWriteAddress.Text);
             if (input > 65535 || input < 0)
             {
                 System.Windows.Forms.MessageBox.Show("Starting write address must be between 0 and 65535.  Setting value to zero.");
@@ -557,14 +559,16 @@ namespace ModbusTest
 
                 #region
                
-                // validate address input
-                if (!IsNumber(ModbusAddress.Text))
+                // validate address input; a decimal or a lone minus sign passes IsNumber but is
+                // no whole number, so it is refused the same way
+                int input;
+                if (!IsNumber(ModbusAddress.Text) || !int.TryParse(ModbusAddress.Text, out input))
                 {
                     System.Windows.Forms.MessageBox.Show("Starting address must be a number.  Setting value to zero.");
                     ModbusAddress.Text = "0";
                 }
 
-                int input = int.Parse(ModbusAddress.Text);
+                input = int.Parse(ModbusAddress.Text);
                 if (input > 65535 || input < 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Starting address must be between 0 and 65535.  Setting value to zero.");
@@ -952,7 +956,7 @@ namespace ModbusTest
                     }
                     catch
                     {
-                        // When the Interval box will not parse, the run goes on at 1 ms.
+                        // When the timer refuses the Interval, such as 0, the run goes on at 1 ms.
                         timer2.Interval = 1;
                         ReadInterval.Text = "1";
                         timer2.Enabled = true;
@@ -1038,19 +1042,21 @@ namespace ModbusTest
         /// </summary>
         private void WordCount_TextChanged(object sender, System.EventArgs e)
         {
-            if (WordCount.Text == "")
+            // Text that is not a whole number 0 or over, such as "a", becomes 1 as an empty box
+            // does. Values over 125, the Modbus read limit, are cut back to 125.
+            int count;
+            if (WordCount.Text == "" || !int.TryParse(WordCount.Text, out count) || count < 0)
                 WordCount.Text = "1";
-            // Int32.Parse throws on text that is not a number, such as "a". Values over 125, the
-            // Modbus read limit, are cut back to 125.
             if (Int32.Parse(WordCount.Text) > 125)
                 WordCount.Text = "125";
         }
         /// <summary>
-        /// Read interval changed to 1 if left empty
+        /// Read interval changed to 1 if left empty or not a whole number 0 or over
         /// </summary>
         private void ReadInterval_TextChanged(object sender, System.EventArgs e)
         {
-            if (ReadInterval.Text == "")
+            int interval;
+            if (ReadInterval.Text == "" || !int.TryParse(ReadInterval.Text, out interval) || interval < 0)
                 ReadInterval.Text = "1";
         }
         /// <summary>

@@ -229,7 +229,7 @@ namespace ModbusTest.Tests
         }
 
         [Fact]
-        public void ReadAddressThatIsNotANumberFrom0To65535IsSetToZero()
+        public void AReadOrWriteAddressThatIsNotANumberFrom0To65535IsSetToZero()
         {
             Window.Run(form =>
             {
@@ -239,6 +239,13 @@ namespace ModbusTest.Tests
                 form.Type("ModbusAddress", "70000");
                 Assert.Equal(new[] { "Starting address must be between 0 and 65535.  Setting value to zero." }, form.Press("ReadModbus"));
                 Assert.Equal("0", form.Text("ModbusAddress"));
+                form.Type("ModbusAddress", "1.5");
+                Assert.Equal(new[] { "Starting address must be a number.  Setting value to zero." }, form.Press("ReadModbus"));
+                Assert.Equal("0", form.Text("ModbusAddress"));
+                form.Type("ModbusWriteAddress", "-");
+                form.Type("ModbusWriteData", "7\r\n");
+                Assert.Equal(new[] { "Starting write address must be a number.  Setting value to zero." }, form.Press("WriteModbus"));
+                Assert.Equal("0", form.Text("ModbusWriteAddress"));
             });
         }
     }

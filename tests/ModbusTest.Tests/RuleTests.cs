@@ -178,6 +178,11 @@ namespace ModbusTest.Tests
                 }
                 form.Type("WordCount", "200");
                 Assert.Equal("125", form.Text("WordCount"));
+                foreach (string box in new[] { "WordCount", "ReadInterval" })
+                {
+                    form.Type(box, "a");
+                    Assert.Equal("1", form.Text(box));
+                }
                 form.Tick("DoReads", false);
                 Assert.True(form.Get<System.Windows.Forms.CheckBox>("DoReads").Checked);
                 form.Tick("DoWrites", true);
