@@ -486,7 +486,7 @@ namespace ModbusTest
                     break;
             }
             if (LogErrors.Checked)
-                ErrorLog.Text = ErrorLog.Text + "Port Error: " + e.ToString() + "\r\nEvent: " + e.EventType.GetType();
+                ErrorLog.Text = ErrorLog.Text + "Port Error: " + e.ToString() + "\r\nEvent: " + e.EventType;
 
 
             if (stopOnErrorBox.Checked)
@@ -550,6 +550,8 @@ namespace ModbusTest
             }
             catch
             {
+                if (AddressReader != null)
+                    AddressReader.Close();
                 System.Windows.Forms.MessageBox.Show("Unable to find address file, or unable to open output file.  Please verify address file exists, and output file is writable.");
                 return;
             }
@@ -724,9 +726,9 @@ namespace ModbusTest
                             if (DataCompare.Checked)
                             {
                                 // Compare is by index, so the read must start at the same place as
-                                // the write. A read longer than the last write compares against
-                                // words left over from earlier writes.
-                                if (data[i] != ExpectedData[i])
+                                // the write. Words past the length of the last write are not
+                                // compared.
+                                if (i < ExpectedLength && data[i] != ExpectedData[i])
                                 {
                                     logMiscompare();
                                 }

@@ -25,6 +25,12 @@ namespace ModbusTest.Tests
                 Assert.EndsWith("  1.5", lines[1]);
                 Assert.Contains("00007", lines[2]);
                 Assert.Equal("0", form.Text("port1Miscompares"));
+                // A read longer than the last write compares only the words written.
+                form.Type("ModbusAddress", "20");
+                form.Type("ModbusWriteAddress", "20");
+                form.Type("ModbusWriteData", "7\r\n");
+                Assert.Empty(form.Press("ReadModbus"));
+                Assert.Equal("0", form.Text("port1Miscompares"));
             });
         }
 
