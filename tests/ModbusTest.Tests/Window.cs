@@ -109,9 +109,16 @@ namespace ModbusTest.Tests
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
             closer.Tick += (sender, e) =>
             {
-                string text = CloseBox();
-                if (text != null)
-                    messages.Add(text);
+                foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        // Mono's message box keeps its text in this field.
+                        messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+                        open.Close();
+                        break;
+                    }
+                }
             };
             closer.Start();
             action(messages);
@@ -119,36 +126,17 @@ namespace ModbusTest.Tests
             return messages;
         }
         /// <summary>
-        /// Closes the open message box, whichever thread shows it, and returns its text, or null
-        /// </summary>
-        public static string CloseBox()
-        {
-            foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
-            {
-                if (open.GetType().Name == "MessageBoxForm")
-                {
-                    // Mono's message box keeps its text in this field.
-                    string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
-                    // A box is closed on the thread that shows it.
-                    open.Invoke(new Action(open.Close));
-                    return text;
-                }
-            }
-            return null;
-        }
-        /// <summary>
         /// Keeps the window's messages moving until the condition holds or the time is up
         /// </summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            bool held;
-            while (!(held = condition()) && DateTime.Now < end)
+            while (!condition() && DateTime.Now < end)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
             }
-            return held;
+            return condition();
         }
         /// <summary>
         /// The lines of a multiline box
