@@ -87,7 +87,7 @@ namespace ModbusTest
         /// <summary>
         /// Modbus register write function
         /// </summary>
-        public void ModbusSerialRtuMasterWriteRegisters(ref ushort[] ExpectedData, ref int ExpectedLength)
+        public void ModbusWriteRegisters(ref ushort[] ExpectedData, ref int ExpectedLength)
         {
             DateTime start = System.DateTime.Now;
             DateTime stop = new DateTime();
@@ -531,7 +531,7 @@ namespace ModbusTest
         /// <summary>
         /// Modbus read function
         /// </summary>
-        public void ModbusSerialRtuMasterReadRegisters(UInt16[] ExpectedData, int ExpectedLength)
+        public void ModbusReadRegisters(UInt16[] ExpectedData, int ExpectedLength)
         {
             string ModbusData;
             bool LoopDone = true;
@@ -922,11 +922,11 @@ namespace ModbusTest
                     {
                         if (DoWrites.Checked)
                         {
-                            this.ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                            this.ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
                         }
                         if (DoReads.Checked)
                         {
-                            this.ModbusSerialRtuMasterReadRegisters(ExpectedData, ExpectedLength);
+                            this.ModbusReadRegisters(ExpectedData, ExpectedLength);
                         }
                     }
                 }
@@ -934,7 +934,7 @@ namespace ModbusTest
                 {
                     if (DoWrites.Checked)
                     {
-                        ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                        ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
                     }
                     if (DoWrites.Checked && DoReads.Checked)
                     {
@@ -944,7 +944,7 @@ namespace ModbusTest
                     }
                     if (DoReads.Checked)
                     {
-                        ModbusSerialRtuMasterReadRegisters(ExpectedData, ExpectedLength);
+                        ModbusReadRegisters(ExpectedData, ExpectedLength);
                     }// single shot
                 }
                 else
@@ -980,19 +980,19 @@ namespace ModbusTest
 
             if (DoWrites.Checked && WritesTurn)
             {
-                ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
             }
             else if (DoWrites.Checked && !DoReads.Checked)
             {
-                ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
             }
             if (DoReads.Checked && !WritesTurn)
             {
-                ModbusSerialRtuMasterReadRegisters(ExpectedData, ExpectedLength);
+                ModbusReadRegisters(ExpectedData, ExpectedLength);
             }
             else if (DoReads.Checked && !DoWrites.Checked)
             {
-                ModbusSerialRtuMasterReadRegisters(ExpectedData, ExpectedLength);
+                ModbusReadRegisters(ExpectedData, ExpectedLength);
             }
             // With both boxes on, the passes alternate between a write and a read, so each one
             // waits a full interval. With only one box on, the else branches run it on every pass.
@@ -1012,11 +1012,11 @@ namespace ModbusTest
         {
             if (DoWrites.Checked)
             {
-                ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
             }
             if (DoReads.Checked)
             {
-                ModbusSerialRtuMasterReadRegisters(ExpectedData, ExpectedLength);
+                ModbusReadRegisters(ExpectedData, ExpectedLength);
             }
            
 
@@ -1093,12 +1093,12 @@ namespace ModbusTest
             {
                 while (true)
                 {
-                    ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                    ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
                 }
             }
             else
             {
-                ModbusSerialRtuMasterWriteRegisters(ref ExpectedData, ref ExpectedLength);
+                ModbusWriteRegisters(ref ExpectedData, ref ExpectedLength);
             }
         }
         /// <summary>
