@@ -128,14 +128,14 @@ namespace ModbusTest
             try
             {
                 // initialize variables
-                UInt16 dump = new UInt16();
-                UInt16 dump1 = new UInt16();
+                UInt16 lowWord = new UInt16();
+                UInt16 highWord = new UInt16();
                 UInt16[] WriteArray = new UInt16[200];
-                string input1 = ModbusWriteData.Text;
+                string writeText = ModbusWriteData.Text;
                 // A typed return gives "\r\n" on Windows and "\n" alone under Mono: both end a line.
-                input1 = input1.Replace("\r\n", "\r").Replace("\n", "\r");
+                writeText = writeText.Replace("\r\n", "\r").Replace("\n", "\r");
                 // parse the data in the data window
-                string[] lines = input1.Split('\r');
+                string[] lines = writeText.Split('\r');
                 int j = 0;
                 int i = 0;
                 int k = 0;
@@ -173,17 +173,17 @@ namespace ModbusTest
                     // Order box chooses which half goes first.
                     if (isNumeric(lines[i], NumberStyles.Float) && !isNumeric(lines[i], NumberStyles.Integer))
                     {
-                        CalcHex(lines[i], out dump1, out dump);
+                        CalcHex(lines[i], out highWord, out lowWord);
                         #region 
                         if (lowHigh.Checked)
                         {
-                            WriteArray[j++] = dump;
-                            WriteArray[j++] = dump1;
+                            WriteArray[j++] = lowWord;
+                            WriteArray[j++] = highWord;
                         }
                         else
                         {
-                            WriteArray[j++] = dump1;
-                            WriteArray[j++] = dump;
+                            WriteArray[j++] = highWord;
+                            WriteArray[j++] = lowWord;
                         }
                         i++;
                         #endregion
@@ -534,7 +534,7 @@ namespace ModbusTest
         public void ModbusReadRegisters(UInt16[] ExpectedData, int ExpectedLength)
         {
             string ModbusData;
-            bool LoopDone = true;
+            bool KeepReading = true;
             UInt16[] data = new UInt16[4];
             DateTime start = new DateTime();
             DateTime stop = new DateTime();
@@ -605,8 +605,8 @@ namespace ModbusTest
                         // field. Any other line holds the address alone.
                         if (line.Contains("Word") || line.Contains("WORD") || line.Contains("COMPLETE") || line.Contains("NOT_USED"))
                         {
-                            string[] firstline = line.Split('\t');
-                            startAddress = UInt16.Parse(firstline[1]);
+                            string[] fields = line.Split('\t');
+                            startAddress = UInt16.Parse(fields[1]);
                         }
                         else
                         {
@@ -615,7 +615,7 @@ namespace ModbusTest
                     }
                     catch
                     {
-                        LoopDone = false;
+                        KeepReading = false;
                         // ReadLine returns null at the end of the file, and Contains on null
                         // throws. That throw lands here, where the files are closed and the loop
                         // ends.
@@ -824,7 +824,7 @@ namespace ModbusTest
                 else if (slaveNumber == 3)
                     slaveNumber = 0;
                 #endregion
-             }while(ReadAddressFile.Checked && LoopDone != false);
+             }while(ReadAddressFile.Checked && KeepReading);
             if (ReadAddressFile.Checked)
             {
                 AddressReader.Close();
