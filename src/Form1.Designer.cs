@@ -1020,7 +1020,6 @@ namespace ModbusTest
         System.Timers.Timer timer2;
         string LastData;
         int slaveNumber = 0;
-        int tempval = 0;
         bool PortOK = false;
         byte WriteIncrementValue = new byte();
         ushort[] ExpectedData = new ushort[125];

@@ -343,32 +343,28 @@ namespace ModbusTest
             switch (slaveNumber)
             {
                 case 0:
-                    tempval = Int32.Parse(Timeout1.Text) + 1;
-                    Timeout1.Text = tempval.ToString();
+                    Timeout1.Text = (Int32.Parse(Timeout1.Text) + 1).ToString();
                     if (watchDog)
                         Timeout1.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout1.BackColor = System.Drawing.Color.Red;
                     break;
                 case 1:
-                    tempval = Int32.Parse(Timeout2.Text) + 1;
-                    Timeout2.Text = tempval.ToString();
+                    Timeout2.Text = (Int32.Parse(Timeout2.Text) + 1).ToString();
                     if (watchDog)
                         Timeout2.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout2.BackColor = System.Drawing.Color.Red;
                     break;
                 case 2:
-                    tempval = Int32.Parse(Timeout3.Text) + 1;
-                    Timeout3.Text = tempval.ToString();
+                    Timeout3.Text = (Int32.Parse(Timeout3.Text) + 1).ToString();
                     if (watchDog)
                         Timeout3.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
                         Timeout3.BackColor = System.Drawing.Color.Red;
                     break;
                 case 3:
-                    tempval = Int32.Parse(Timeout4.Text) + 1;
-                    Timeout4.Text = tempval.ToString();
+                    Timeout4.Text = (Int32.Parse(Timeout4.Text) + 1).ToString();
                     if (watchDog)
                         Timeout4.BackColor = System.Drawing.Color.CornflowerBlue;
                     else
@@ -382,23 +378,19 @@ namespace ModbusTest
             switch (slaveNumber)
             {
                 case 0:
-                    tempval = Int32.Parse(port1Miscompares.Text) + 1;
-                    port1Miscompares.Text = tempval.ToString();
+                    port1Miscompares.Text = (Int32.Parse(port1Miscompares.Text) + 1).ToString();
                     port1Miscompares.BackColor = System.Drawing.Color.Red;
                     break;
                 case 1:
-                    tempval = Int32.Parse(port2Miscompares.Text) + 1;
-                    port2Miscompares.Text = tempval.ToString();
+                    port2Miscompares.Text = (Int32.Parse(port2Miscompares.Text) + 1).ToString();
                     port2Miscompares.BackColor = System.Drawing.Color.Red;
                     break;
                 case 2:
-                    tempval = Int32.Parse(port3Miscompares.Text) + 1;
-                    port3Miscompares.Text = tempval.ToString();
+                    port3Miscompares.Text = (Int32.Parse(port3Miscompares.Text) + 1).ToString();
                     port3Miscompares.BackColor = System.Drawing.Color.Red;
                     break;
                 case 3:
-                    tempval = Int32.Parse(port4Miscompares.Text) + 1;
-                    port4Miscompares.Text = tempval.ToString();
+                    port4Miscompares.Text = (Int32.Parse(port4Miscompares.Text) + 1).ToString();
                     port4Miscompares.BackColor = System.Drawing.Color.Red;
                     break;
             }
@@ -408,23 +400,19 @@ namespace ModbusTest
             switch (slaveNumber)
             {
                 case 0:
-                    tempval = Int32.Parse(Port1Errors.Text) + 1;
-                    Port1Errors.Text = tempval.ToString();
+                    Port1Errors.Text = (Int32.Parse(Port1Errors.Text) + 1).ToString();
                     Port1Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 1:
-                    tempval = Int32.Parse(Port2Errors.Text) + 1;
-                    Port2Errors.Text = tempval.ToString();
+                    Port2Errors.Text = (Int32.Parse(Port2Errors.Text) + 1).ToString();
                     Port2Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 2:
-                    tempval = Int32.Parse(Port3Errors.Text) + 1;
-                    Port3Errors.Text = tempval.ToString();
+                    Port3Errors.Text = (Int32.Parse(Port3Errors.Text) + 1).ToString();
                     Port3Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 3:
-                    tempval = Int32.Parse(Port4Errors.Text) + 1;
-                    Port4Errors.Text = tempval.ToString();
+                    Port4Errors.Text = (Int32.Parse(Port4Errors.Text) + 1).ToString();
                     Port4Errors.BackColor = System.Drawing.Color.Red;
                     break;
             }
@@ -465,23 +453,19 @@ namespace ModbusTest
             switch (slaveNumber)
             {
                 case 0:
-                    tempval = Int32.Parse(Port1Errors.Text) + 1;
-                    Port1Errors.Text = tempval.ToString();
+                    Port1Errors.Text = (Int32.Parse(Port1Errors.Text) + 1).ToString();
                     Port1Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 1:
-                    tempval = Int32.Parse(Port2Errors.Text) + 1;
-                    Port2Errors.Text = tempval.ToString();
+                    Port2Errors.Text = (Int32.Parse(Port2Errors.Text) + 1).ToString();
                     Port2Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 2:
-                    tempval = Int32.Parse(Port3Errors.Text) + 1;
-                    Port3Errors.Text = tempval.ToString();
+                    Port3Errors.Text = (Int32.Parse(Port3Errors.Text) + 1).ToString();
                     Port3Errors.BackColor = System.Drawing.Color.Red;
                     break;
                 case 3:
-                    tempval = Int32.Parse(Port4Errors.Text) + 1;
-                    Port4Errors.Text = tempval.ToString();
+                    Port4Errors.Text = (Int32.Parse(Port4Errors.Text) + 1).ToString();
                     Port4Errors.BackColor = System.Drawing.Color.Red;
                     break;
             }
@@ -838,9 +822,7 @@ namespace ModbusTest
         {
             try
             {
-                byte[] temp;
-                float FloatIn1 = float.Parse(FloatIn);
-                temp = BitConverter.GetBytes(FloatIn1);
+                byte[] temp = BitConverter.GetBytes(float.Parse(FloatIn));
                 // BitConverter gives the float bytes least significant first, so bytes 3 and 2
                 // form the high word and bytes 1 and 0 the low word. For example 1.0f gives bytes
                 // 00 00 80 3F, so HighWord is 0x3F80 and LowWord is 0x0000.
@@ -861,16 +843,15 @@ namespace ModbusTest
         /// </summary>
         string CalcFloat(string HexIn)
         {
-            string tempString = HexIn;
             int k = 0;
             int l = 0;
             byte[] newFloat = new byte[4];
-            for (k = 0; k <= tempString.Length - 1; k = k + 2)
+            for (k = 0; k <= HexIn.Length - 1; k = k + 2)
             {
                 // Each character pair is one hex byte, so HexIn must hold an even number of hex
                 // digits; eight digits fill the four bytes. More than eight digits overruns
                 // newFloat, and an odd count reads past the string.
-                newFloat[l] = Byte.Parse((tempString[k] + "" + tempString[k + 1]), NumberStyles.HexNumber);
+                newFloat[l] = Byte.Parse((HexIn[k] + "" + HexIn[k + 1]), NumberStyles.HexNumber);
                 l = l + 1;
             }
             // The hex string is written most significant byte first, and the reverse puts the
@@ -996,7 +977,7 @@ namespace ModbusTest
             }
             // With both boxes on, the passes alternate between a write and a read, so each one
             // waits a full interval. With only one box on, the else branches run it on every pass.
-            WritesTurn = (WritesTurn == true) ? false : true;
+            WritesTurn = !WritesTurn;
                 if (ReadActive)
                 {
                     timer2.Start();
