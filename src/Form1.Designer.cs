@@ -931,7 +931,6 @@ namespace ModbusTest
 
         }
         #endregion
-        public delegate void SerialErrorReceivedEventHandler(object sender, SerialErrorReceivedEventArgs e);
         bool PortInit = true;
         bool WritesTurn = true;
         private System.Windows.Forms.Button ReadModbus;
