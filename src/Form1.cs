@@ -1025,10 +1025,10 @@ namespace ModbusTest
         /// </summary>
         private void WordCount_TextChanged(object sender, System.EventArgs e)
         {
-            // Text that is not a whole number 0 or over, such as "a", becomes 1 as an empty box
-            // does. Values over 125, the Modbus read limit, are cut back to 125.
+            // An empty box, or text that is not a whole number 0 or over such as "a", becomes 1.
+            // Values over 125, the Modbus read limit, are cut back to 125.
             int count;
-            if (WordCount.Text == "" || !int.TryParse(WordCount.Text, out count) || count < 0)
+            if (!int.TryParse(WordCount.Text, out count) || count < 0)
                 WordCount.Text = "1";
             if (Int32.Parse(WordCount.Text) > 125)
                 WordCount.Text = "125";
@@ -1039,7 +1039,7 @@ namespace ModbusTest
         private void ReadInterval_TextChanged(object sender, System.EventArgs e)
         {
             int interval;
-            if (ReadInterval.Text == "" || !int.TryParse(ReadInterval.Text, out interval) || interval < 0)
+            if (!int.TryParse(ReadInterval.Text, out interval) || interval < 0)
                 ReadInterval.Text = "1";
         }
         /// <summary>
